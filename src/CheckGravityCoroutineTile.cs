@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class CheckGravityCoroutineTile : MonoBehaviour {
+
+    /// <summary>
+    /// Flag only; callers set and read it to know whether a tile's gravity coroutine is in
+    /// progress.
+    /// </summary>
+    public bool isGravityCoroutineRunning;
+
+    public void setGravity(bool cond) {
+        isGravityCoroutineRunning = cond;
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace UnityStandardAssets.Water
+{
+    [ExecuteInEditMode]
+    [RequireComponent(typeof (WaterBase))]
+    public class GerstnerDisplace : Displace
+    {
+    }
+}

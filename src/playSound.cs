@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class playSound : MonoBehaviour {
+
+    public void playS() {
+        GetComponent<AudioSource>().Play();
+    }
+
+}

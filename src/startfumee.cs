@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class startfumee : MonoBehaviour
+{
+    public ParticleSystem fumee;
+
+
+
+    public void startFumee() {
+        fumee.Play();
+    }
+}
