@@ -439,9 +439,9 @@ public class PlayerDataManager : MonoBehaviour
     public void updateAchievements()
     {
         //Facile
-        if (Social.localUser.authenticated && getDifficulty(name) == 1)
+        if (Social.localUser.authenticated && getDifficulty(gameName) == 1)
         {
-            float progress = LoadLevel.getTotalStars() / DataPlayer.getnbreetoileMin() * 100.0f;
+            float progress = (float)LoadLevel.getTotalStars() / DataPlayer.getnbreetoileMin() * 100.0f;
 
             GooglePlayGames.PlayGamesPlatform.Instance.ReportProgress(
                 "ACHIEVEMENT_ID_EASY",
@@ -452,9 +452,9 @@ public class PlayerDataManager : MonoBehaviour
 
             int val = GooglePlayGames.PlayGamesPlatform.Instance.GetAchievement("ACHIEVEMENT_ID_EASY").CurrentSteps;
         }
-        if (Social.localUser.authenticated && getDifficulty(name) == 2)
+        if (Social.localUser.authenticated && getDifficulty(gameName) == 2)
         {
-            float progress = LoadLevel.getTotalStars() / DataPlayer.getnbreetoileMin() * 100.0f;
+            float progress = (float)LoadLevel.getTotalStars() / DataPlayer.getnbreetoileMin() * 100.0f;
 
             GooglePlayGames.PlayGamesPlatform.Instance.ReportProgress(
                 "ACHIEVEMENT_ID_NORMAL",
@@ -466,9 +466,9 @@ public class PlayerDataManager : MonoBehaviour
             int val = GooglePlayGames.PlayGamesPlatform.Instance.GetAchievement("ACHIEVEMENT_ID_EASY").CurrentSteps;
 
         }
-        if (Social.localUser.authenticated && getDifficulty(name) == 3)
+        if (Social.localUser.authenticated && getDifficulty(gameName) == 3)
         {
-            float progress = LoadLevel.getTotalStars() / DataPlayer.getnbreetoileMin() * 100.0f;
+            float progress = (float)LoadLevel.getTotalStars() / DataPlayer.getnbreetoileMin() * 100.0f;
             GooglePlayGames.PlayGamesPlatform.Instance.ReportProgress(
                 "ACHIEVEMENT_ID_HARD",
                     progress, (bool success) =>
