@@ -106,6 +106,9 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The scene objects active now, in creation order.</summary>
+        public static IEnumerable<GameObject> ActiveObjects() { return Live(); }
+
         internal static IEnumerable<GameObject> Live()
         {
             return objects.Where(g => g.activeInHierarchy).ToList();
