@@ -184,6 +184,8 @@ public class Host
             int stars = b.transform.Find("star").Cast<Transform>().Count(s => s.gameObject.activeSelf);
             output.WriteLine("  " + Label(b) + ": " + (b.interactable ? "open, " + stars + " stars" : "locked"));
         }
+        List<string> panels = Engine.ActiveObjects().Where(g => g.name.EndsWith("Panel")).Select(g => g.name).ToList();
+        if (panels.Count > 0) output.WriteLine("  panels: " + string.Join(", ", panels));
         ConstructGrid grid = Grid();
         if (grid != null && grid.level != null) Board(grid);
         string[] lines = log.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToArray();
@@ -225,6 +227,13 @@ public class Host
             int[] at = cell(player.transform.position);
             if (at[0] >= 0 && at[1] >= 0 && at[0] < size && at[1] < size) { cells[at[0], at[1]] = '@'; where = "column " + at[0] + ", row " + at[1]; }
         }
+        GameObject door = GameObject.FindGameObjectWithTag("Fermeture");
+        if (door != null) output.WriteLine("  lock: " + (door.GetComponent<Fermeture>().serrure.activeSelf ? "closed" : "open"));
+        GameObject plug = GameObject.FindGameObjectWithTag("Bouchon");
+        if (plug != null) output.WriteLine("  plug: " + (plug.GetComponent<BouchonScript>().bouchon.activeSelf ? "in" : "out") + ", water at " + plug.GetComponent<BouchonScript>().frontWaves.transform.position.y.ToString("0.0", CultureInfo.InvariantCulture));
+        GameObject signs = GameObject.Find("SignsGestion");
+        GameObject hole = GameObject.FindGameObjectWithTag("final");
+        if (signs != null && hole != null) output.WriteLine("  signs lit: " + signs.GetComponent<GestionSigns>().nbreSignLight + ", hole " + (hole.GetComponent<PlayerDetector>().trouOn ? "open" : "closed"));
         output.WriteLine("  board (level " + grid.level.getNiveau() + ", @ character, # block, ? magic block, S sign, r rat): character " + where + ", moves " + grid.getHistoryGame().Count);
         for (int r = 0; r < size; r++)
             output.WriteLine("    " + string.Join(" ", Enumerable.Range(0, size).Select(c => cells[c, r])));

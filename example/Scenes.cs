@@ -25,8 +25,11 @@ public static class Scenes
     {
         Engine.BuildScenes.Clear();
         Engine.BuildScenes.AddRange(BuildList);
-        SceneManager.sceneLoaded += (scene, mode) => Build(scene.name);
+        SceneManager.sceneLoaded -= Loaded;
+        SceneManager.sceneLoaded += Loaded;
     }
+
+    static void Loaded(Scene scene, LoadSceneMode mode) { Build(scene.name); }
 
     public static void Build(string name)
     {
@@ -216,7 +219,9 @@ public static class Scenes
             return Prefab("CaseFinale", p =>
             {
                 p.tag = "final";
-                With<SpriteRenderer>(p);
+                GameObject square = Obj("Case", "gridCase", p);
+                With<SpriteRenderer>(square);
+                With<CaseScript>(square);
                 ChampScript champ = With<ChampScript>(p);
                 champ.trou = Obj("Trou", null, p, false);
                 With<Animator>(champ.trou);
