@@ -62,9 +62,10 @@ namespace UnityEngine
             return go;
         }
 
-        /// <summary>Forgets every object, scene and pending work, and sets the clock back to 0.</summary>
+        /// <summary>Destroys every scene object, forgets the scenes and pending work, and sets the clock back to 0.</summary>
         public static void Reset()
         {
+            foreach (GameObject g in objects.Where(x => x.transform.parent == null).ToList()) DestroyNow(g);
             objects.Clear(); behaviours.Clear(); pendingStarts.Clear(); routines.Clear();
             pendingDestroys.Clear(); pendingScenes.Clear(); loaded.Clear(); touching.Clear();
             Exceptions.Clear();
