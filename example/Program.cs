@@ -33,12 +33,19 @@ public class Host
     {
         Scenes.Install();
         SceneManager.LoadScene("Titre");
-        Frames(FramesPerCommand);
-        Show();
+        Run("show");
     }
 
     /// <summary>Runs one command, then a second of frames, and prints the screen; false on quit.</summary>
     public bool Run(string line)
+    {
+        TextWriter console = Console.Out;
+        Console.SetOut(log);
+        try { return Command(line); }
+        finally { Console.SetOut(console); }
+    }
+
+    bool Command(string line)
     {
         string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return true;
@@ -84,7 +91,7 @@ public class Host
                 frames = (int)Math.Round(Number(words[1]) / Time.deltaTime);
                 break;
             case "show":
-                frames = 0;
+                frames = Engine.LoadedScenes.Any() ? 0 : FramesPerCommand;
                 break;
             default:
                 output.WriteLine("commands: game [NAME [1|2|3]], left, right, up, down, m, swipe DX DY, tap NAME, tap COL ROW, press LABEL, send OBJECT METHOD, load SCENE, wait S, show, quit");
@@ -142,13 +149,7 @@ public class Host
 
     void Frames(int count)
     {
-        TextWriter console = Console.Out;
-        Console.SetOut(log);
-        try
-        {
-            for (int i = 0; i < count; i++) Engine.Tick();
-        }
-        finally { Console.SetOut(console); }
+        for (int i = 0; i < count; i++) Engine.Tick();
     }
 
     static IEnumerable<T> Active<T>() where T : Component
