@@ -33,10 +33,18 @@ public class PlayTests : HostTest
         Assert.Contains("column 2, row 0, moves 1", Run("swipe 200 0"));
     }
 
+    /// <summary>Level 1 with its magic block already caught, so that no power comes from it.</summary>
+    string PlayWithoutMagic()
+    {
+        Run("game player 2");
+        Manager.DataPlayer.magicIsCaught(1);
+        return Run("load Menu 1_10", "press Level 1");
+    }
+
     [Fact]
     public void APowerFirstExplainsThenActsOnlyWithStock()
     {
-        Play(1);
+        PlayWithoutMagic();
         Assert.Contains("TeleportPanel", Run("press Teleport"));
         string none = Run("press Teleport", "wait 4");
         Assert.DoesNotContain("TeleportPanel", none);
@@ -52,7 +60,7 @@ public class PlayTests : HostTest
     [Fact]
     public void LightningDestroysTheTappedBlock()
     {
-        string before = Board(Play(1));
+        string before = Board(PlayWithoutMagic());
         Assert.Contains("EclairPanel", Run("press Lightning"));
         Manager.DataPlayer.setPowerEclair(1);
         string after = Board(Run("press Lightning", "tap 1 1", "wait 3"));
@@ -64,7 +72,7 @@ public class PlayTests : HostTest
     [Fact]
     public void TheBigBangDestroysTheSingleBlocksAroundTheCharacter()
     {
-        string before = Board(Play(1));
+        string before = Board(PlayWithoutMagic());
         Run("press Big bang");
         Manager.DataPlayer.setPowerBigBang(1);
         string after = Board(Run("press Big bang", "wait 3"));
@@ -75,7 +83,7 @@ public class PlayTests : HostTest
     [Fact]
     public void MoveOneLetsOnlyTheChosenBlockMove()
     {
-        Play(1);
+        PlayWithoutMagic();
         Run("press Move one");
         Manager.DataPlayer.setPowerMoveOne(1);
         Run("press Move one", "tap 1 1");

@@ -116,9 +116,14 @@ namespace UnityEngine
         public static bool IsKeywordEnabled(string keyword) { return keywords.Contains(keyword); }
     }
 
+    /// <summary>Its arrays are copied in and out, as Unity's are.</summary>
     public class Mesh : Object
     {
-        public Vector3[] vertices = new Vector3[0];
-        public Vector3[] normals = new Vector3[0];
+        Vector3[] vertexArray = new Vector3[0];
+        Vector3[] normalArray = new Vector3[0];
+
+        public Vector3[] vertices { get { return (Vector3[])vertexArray.Clone(); } set { vertexArray = (Vector3[])value.Clone(); } }
+
+        public Vector3[] normals { get { return (Vector3[])normalArray.Clone(); } set { normalArray = (Vector3[])value.Clone(); } }
     }
 }
