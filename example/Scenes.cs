@@ -477,7 +477,7 @@ public static class Scenes
         background.transform.localScale = new Vector3(5, 5, 1);
         With<SpriteRenderer>(background);
         With<AudioSource>(background);
-        foreach (Vector3 wall in new[] { new Vector3(-3, 0), new Vector3(3, 0), new Vector3(0, 3), new Vector3(0, -3) })
+        foreach (Vector3 wall in new[] { new Vector3(-3, 0, 0), new Vector3(3, 0, 0), new Vector3(0, 3, 0), new Vector3(0, -3, 0) })
         {
             GameObject w = Obj("Mur", null);
             w.layer = 2;

@@ -32,8 +32,6 @@ namespace UnityEngine
 
         public override int GetHashCode() { return RuntimeHelpers.GetHashCode(this); }
 
-        public override string ToString() { return name; }
-
         public static void Destroy(Object obj) { Engine.Destroy(obj); }
 
         public static void DestroyObject(Object obj) { Engine.Destroy(obj); }
@@ -66,8 +64,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
         public Transform transform { get; private set; }
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {
@@ -181,8 +177,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return go.GetComponent<T>(); }
 
-        public Component GetComponent(Type type) { return go.GetComponent(type); }
-
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
     }
 
@@ -228,7 +222,7 @@ namespace UnityEngine
         public Vector3 localScale = Vector3.one;
         internal Vector3 localEuler;
 
-        public Transform parent { get { return parentTransform; } set { SetParent(value); } }
+        public Transform parent { get { return parentTransform; } }
 
         public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 
@@ -253,8 +247,6 @@ namespace UnityEngine
             get { return new Quaternion(parentTransform == null ? localEuler : parentTransform.rotation.eulerAngles + localEuler); }
             set { localEuler = parentTransform == null ? value.eulerAngles : value.eulerAngles - parentTransform.rotation.eulerAngles; }
         }
-
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = new Quaternion(value); } }
 
         static float Div(float a, float b) { return b == 0 ? 0 : a / b; }
 

@@ -58,8 +58,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider;
-        public Vector3 point;
-        public float distance;
 
         public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
@@ -67,8 +65,6 @@ namespace UnityEngine
     public struct RaycastHit2D
     {
         public Collider2D collider;
-        public Vector2 point;
-        public float distance;
 
         public Transform transform { get { return collider == null ? null : collider.transform; } }
 
@@ -116,7 +112,7 @@ namespace UnityEngine
                 float? t = Slab.Enter(origin, dir, c.Box, 2);
                 if (t == null || t.Value > distance || t.Value >= bestDistance) continue;
                 bestDistance = t.Value;
-                best = new RaycastHit2D { collider = c, distance = t.Value, point = (Vector3)origin + dir * t.Value };
+                best = new RaycastHit2D { collider = c };
             }
             return best;
         }
@@ -141,7 +137,7 @@ namespace UnityEngine
                 float? t = inside ? null : Slab.Enter(origin, dir, box, 3);
                 if (t == null || t.Value >= bestDistance) continue;
                 bestDistance = t.Value;
-                hit = new RaycastHit { collider = c, distance = t.Value, point = origin + dir * t.Value };
+                hit = new RaycastHit { collider = c };
             }
             return hit.collider != null;
         }
