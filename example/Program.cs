@@ -185,6 +185,8 @@ public class Host
             int stars = b.transform.Find("star").Cast<Transform>().Count(s => s.gameObject.activeSelf);
             output.WriteLine("  " + Label(b) + ": " + (b.interactable ? "open, " + stars + " stars" : "locked"));
         }
+        List<string> arrows = Engine.ActiveObjects().Where(g => g.name.StartsWith("Arrow ")).Select(g => g.name.Substring(6).Replace("(Clone)", "")).ToList();
+        if (arrows.Count > 0) output.WriteLine("  help: " + string.Join(" ", arrows));
         List<string> panels = Engine.ActiveObjects().Where(g => g.name.EndsWith("Panel")).Select(g => g.name).ToList();
         if (panels.Count > 0) output.WriteLine("  panels: " + string.Join(", ", panels));
         ConstructGrid grid = Grid();

@@ -54,6 +54,21 @@ public class MapTests : HostTest
     }
 
     [Fact]
+    public void TheLibraryAndBathMapsOpenTheirMenus()
+    {
+        Run("game ed 2");
+        Finished(25);
+        Run("load MenuIni", "tap Level3");
+        Assert.NotNull(Find("Player3Zoom"));
+        Assert.Contains("scenes: MenuIniBibliotheque", Run("send Main Camera loadScene"));
+        Assert.NotNull(Find("Player1"));
+        Assert.Null(Find("Chemin1"));
+        Assert.Contains("scenes: Menu 21_30", Run("tap Level3"));
+        Run("load MenuIniBain");
+        Assert.Contains("scenes: Menu 41_50", Run("tap Level5"));
+    }
+
+    [Fact]
     public void TheMenuShowsLocksAndStarsAndPlaysTheChosenLevel()
     {
         Run("game dave 2");
