@@ -433,7 +433,7 @@ public static class Scenes
         bool key = n > 20 && n <= 30, rats = level.enemisPresent(), bath = n > 40 && n <= 50, signs = level.getSignsCoords() != null;
 
         GameObject cam = MainCamera();
-        ReturnDirectionCamera direction = With<ReturnDirectionCamera>(cam);
+        With<ReturnDirectionCamera>(cam);
         parallaxScript parallax = With<parallaxScript>(cam);
         parallax.background = Obj("Fond").transform;
         CameraController follow = With<CameraController>(cam);
