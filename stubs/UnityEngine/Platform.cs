@@ -98,11 +98,18 @@ namespace UnityEngine
     {
         static string File { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt"); } }
 
+        static string loadedFrom;
+        static Dictionary<string, int> values;
+
+        /// <summary>The file is read once per persistentDataPath, not at every call (scripts read some keys every frame).</summary>
         static Dictionary<string, int> Read()
         {
-            if (!System.IO.File.Exists(File)) return new Dictionary<string, int>();
-            return System.IO.File.ReadAllLines(File).Select(l => l.Split('='))
+            string file = File;
+            if (file == loadedFrom) return values;
+            loadedFrom = file;
+            values = !System.IO.File.Exists(file) ? new Dictionary<string, int>() : System.IO.File.ReadAllLines(file).Select(l => l.Split('='))
                 .ToDictionary(p => string.Join("=", p.Take(p.Length - 1)), p => int.Parse(p.Last(), CultureInfo.InvariantCulture));
+            return values;
         }
 
         public static int GetInt(string key) { return GetInt(key, 0); }
