@@ -1,3 +1,4 @@
+using System.Linq;
 using GooglePlayGames;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -141,8 +142,7 @@ public class EndTests : HostTest
 
     static string[] Arrows()
     {
-        return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(
-            System.Linq.Enumerable.Where(Engine.ActiveObjects(), g => g.name.StartsWith("Arrow")), g => g.name));
+        return Engine.ActiveObjects().Where(g => g.name.StartsWith("Arrow")).Select(g => g.name).ToArray();
     }
 
     [Fact]
