@@ -25,8 +25,7 @@ public class Host
         Console.OutputEncoding = Encoding.UTF8;
         Host host = new Host(Console.Out);
         host.Start();
-        string line;
-        while ((line = Console.ReadLine()) != null && host.Run(line)) { }
+        while (host.Run(Console.ReadLine() ?? "quit")) { }
     }
 
     public void Start()
@@ -55,8 +54,11 @@ public class Host
         switch (words[0])
         {
             case "quit":
+                // Unity destroys the objects when the game quits, so their OnDestroy runs.
+                Engine.Reset();
                 return false;
             case "game":
+                if (words.Length > 2 && !int.TryParse(words[2], out _)) goto default;
                 if (!Game(words)) return true;
                 break;
             case "left": case "right": case "up": case "down": case "m":
@@ -74,7 +76,10 @@ public class Host
             case "press":
                 Button button = Buttons().FirstOrDefault(b => b.name == rest || Label(b) == rest);
                 if (button == null) { output.WriteLine("no active button " + rest); return true; }
-                if (button.interactable) button.onClick.Invoke();
+                // As Unity's event system does, an exception thrown by a click is logged and the game goes on.
+                if (button.interactable)
+                    try { button.onClick.Invoke(); }
+                    catch (Exception e) { Console.WriteLine(e.GetType().Name + ": " + e.Message); }
                 break;
             case "send":
                 string target = string.Join(" ", words.Skip(1).Take(words.Length - 2));

@@ -253,7 +253,9 @@ public static class Scenes
         MainCamera();
         toggleScript sound = With<toggleScript>("SoundToggle");
         sound.tog = With<Toggle>(sound.gameObject);
-        Press("Sound on/off", () => { sound.tog.isOn = !sound.tog.isOn; sound.setAudioEnable(); });
+        sound.tog.isOn = true;
+        sound.tog.onValueChanged.AddListener(sound.setAudioEnable);
+        Press("Sound on/off", () => sound.tog.isOn = !sound.tog.isOn);
         SliderQualityScript quality = With<SliderQualityScript>("QualitySlider");
         quality.slide = With<Slider>(quality.gameObject);
         quality.slide.maxValue = 5;
@@ -276,9 +278,9 @@ public static class Scenes
 
     // ---- world maps ----
 
-    static GameObject MapArea(string tag, float x, float y)
+    static GameObject MapArea(string tag, float x, float y, GameObject parent = null)
     {
-        GameObject area = Obj("Area" + tag, tag);
+        GameObject area = Obj("Area" + tag, tag, parent);
         area.transform.position = new Vector3(x, y, 0);
         Area(area, 0);
         return area;
@@ -332,7 +334,7 @@ public static class Scenes
         MapArea("Level3", -1.5f, -0.5f);
         MapArea("Level4", 1.5f, 0.5f);
         MapArea("Level6", -1.5f, 2);
-        MapArea("Level7", 1.5f, 3);
+        MapArea("Level7", 1.5f, 3, paths[4]);
         Press("Title", init.menu);
     }
 
@@ -420,8 +422,8 @@ public static class Scenes
         levels.iconeLevel = LevelButtonPrefab.GetComponent<Button>();
         Obj("Panel", "panelLevel", admin);
         levels.titre = Label("Titre");
-        Press("Map", () => { UnityEngine.Object.Destroy(admin); levels.menu(); });
-        Press("Title", () => { UnityEngine.Object.Destroy(admin); levels.goHome(); });
+        Press("Map", levels.menu);
+        Press("Title", levels.goHome);
     }
 
     // ---- levels ----
@@ -582,6 +584,7 @@ public static class Scenes
         {
             LightScript4 lights = With<LightScript4>("Lumieres");
             lights.lumiere1 = With<Light>("Lumiere");
+            lights.lumiere1.enabled = false;
             lights.black = Obj("Noir");
             lights.ohoh = Sound("Ohoh");
             lights.clic = Sound("Clic");

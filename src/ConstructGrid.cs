@@ -353,6 +353,8 @@ public class ConstructGrid : MonoBehaviour {
         if (GameObject.FindGameObjectWithTag("playerData").GetComponent<PlayerDataManager>().DataPlayer.data().TryGetValue(level.getNiveau(), out levelData)) {
             int meilleurScore = levelData[0];
             GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().saveTempBestScore(meilleurScore);
+        } else {
+            GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().saveTempBestScore(0);
         }
         paintGrid();
         paintTiles();

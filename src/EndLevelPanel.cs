@@ -123,6 +123,7 @@ public class EndLevelPanel : MonoBehaviour {
 				// After every tenth level, scene 2 loads instead of the next level's scene. At
 				// level 70 the final flag is set first.
 				if (currentLevel % 10 == 0) {
+					DestroyObject(GameObject.FindGameObjectWithTag("levelAdmin"));
 					if (currentLevel == 70) {
 						dataManager.final = true;
 						SceneManager.LoadScene(2);

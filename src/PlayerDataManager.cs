@@ -98,7 +98,7 @@ class PlayerData
             levelListe[level][2] = 1;
         }
         else
-        {levelListe.Add(level, new int[] { 0, 0, 1 }); }
+        {levelListe.Add(level, new int[] { -1, 0, 1 }); }
     }
     public int getBestScore(int level)
     {
@@ -147,7 +147,7 @@ class PlayerData
         }
         else
         {
-            levelListe.Add(level, new int[] { 0, 1, 0 });
+            levelListe.Add(level, new int[] { -1, 1, 0 });
         }
     }
 

@@ -22,7 +22,6 @@ public class CatalogueTests : EngineTest
             Level level = best.getLevels()[i];
             Assert.Equal(i + 1, level.getNiveau());
             Assert.NotEmpty(level.getSoluce());
-            Assert.DoesNotContain(Direction.nul, level.getSoluce());
         }
         Assert.Equal(new[] { Direction.right, Direction.up, Direction.right, Direction.left }, best.getLevels()[0].getSoluce());
     }

@@ -1,4 +1,3 @@
-using System.Linq;
 using GooglePlayGames;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -37,6 +36,7 @@ public class EndTests : HostTest
         Manager.saveLevelinListe(1, 9, 0);
         Run("load Menu 1_10", "press Level 1");
         Assert.Contains("Bravo: New best score!", Win1());
+        Assert.Contains("Bravo: Well done!", Run("press Next level", "m"));
     }
 
     [Fact]
@@ -131,18 +131,11 @@ public class EndTests : HostTest
     public void EachHelpShowsOneMoreMoveOfTheSolution()
     {
         Play(1);
-        Run("load Help", "wait 1");
-        Assert.Equal(new[] { "Arrow right(Clone)" }, Arrows());
-        Run("wait 4");
-        Assert.Empty(Arrows());
-        Run("load Help", "wait 3.5");
-        Assert.Equal(new[] { "Arrow right(Clone)", "Arrow up(Clone)" }, Arrows());
+        Assert.Contains("log: Advertisement: ad shown", Run("press Help"));
+        Assert.Contains("help: right\n", Run("wait 1"));
+        Run("press Help");
+        Assert.Contains("help: right up\n", Run("wait 3.5"));
         Assert.Equal(2, Manager.DataPlayer.getHelpNumber(1));
-    }
-
-    static string[] Arrows()
-    {
-        return Engine.ActiveObjects().Where(g => g.name.StartsWith("Arrow")).Select(g => g.name).ToArray();
     }
 
     [Fact]
@@ -153,5 +146,14 @@ public class EndTests : HostTest
         Assert.Contains("moves 0", Run("press Replay"));
         Assert.Contains("Niveau: Level 2", Run("press Next"));
         Assert.Contains("scenes: Menu 1_10", Run("press Menu"));
+    }
+
+    [Fact]
+    public void TheLevelsNextFollowsTheLevelBeingPlayed()
+    {
+        Play(1);
+        Win1();
+        Run("press Next level");
+        Assert.Contains("Niveau: Level 3", Run("press Next"));
     }
 }

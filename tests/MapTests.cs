@@ -30,6 +30,7 @@ public class MapTests : HostTest
         Assert.Contains("ExplainStarPanel: You need 130 stars to go on.", map);
         Assert.NotNull(Find("Player5"));
         Assert.Null(Find("Chemin5"));
+        Assert.DoesNotContain("Menu 61_70", Run("tap Level7"));
         Run("press Close");
         Assert.Null(Find("StarPanel"));
         Finished(60);
@@ -37,6 +38,7 @@ public class MapTests : HostTest
         Assert.NotNull(Find("Chemin5"));
         Assert.NotNull(Find("Player6"));
         Assert.Null(Find("StarPanel"));
+        Assert.Contains("scenes: Menu 61_70", Run("tap Level7"));
     }
 
     [Fact]
@@ -66,6 +68,28 @@ public class MapTests : HostTest
         Assert.Contains("scenes: Menu 21_30", Run("tap Level3"));
         Run("load MenuIniBain");
         Assert.Contains("scenes: Menu 41_50", Run("tap Level5"));
+    }
+
+    [Fact]
+    public void OnlyAWinOpensTheNextLevel()
+    {
+        Play(1);
+        Assert.Contains("Level 2: locked", Run("press Help", "right", "up", "right", "press Menu"));
+        Run("press Level 1");
+        Win1();
+        Assert.Contains("Level 2: open", Run("press Level menu"));
+    }
+
+    [Fact]
+    public void AfterATenthLevelOnlyTheNewBlocksMenuIsKept()
+    {
+        Play(10);
+        Run("m");
+        Run("press Next level", "tap Level2");
+        string level = Run("press Level 11");
+        Assert.Contains("Niveau: Level 11", level);
+        Assert.DoesNotContain("Level 12", level);
+        Assert.Single(Engine.ActiveObjects(), g => g.GetComponent<Assets.Assets.Scripts.LevelAdmin>() != null);
     }
 
     [Fact]

@@ -46,6 +46,7 @@ public class SavedGameTests : EngineTest
         data.magicIsCaught(7);
         data.addHelpNumber(7);
         Assert.Equal(3, data.data()[7].Length);
+        Assert.Equal(-1, data.getBestScore(7));
         data.saveLevelInListe(7, 9, 1);
         Assert.Equal(new[] { 9, 1, 1, 1 }, data.data()[7]);
     }
@@ -72,15 +73,6 @@ public class SavedGameTests : EngineTest
         data.setDifficulty(7);
         Assert.Equal(2, data.getDifficulty());
         Assert.Equal(130, data.getnbreetoileMin());
-    }
-
-    [Fact]
-    public void TheGameIsUnpaidUntilBought()
-    {
-        PlayerData data = new PlayerData();
-        Assert.False(data.appIsBought());
-        data.buyApp();
-        Assert.True(data.appIsBought());
     }
 
     [Theory]

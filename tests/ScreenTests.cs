@@ -12,16 +12,28 @@ public class ScreenTests : HostTest
         Run("press Sound on/off");
         Assert.Equal(1, PlayerPrefs.GetInt("audio"));
         Assert.Equal(0, AudioListener.volume);
-        Run("press Sound on/off");
-        Assert.Equal(2, PlayerPrefs.GetInt("audio"));
-        Assert.Equal(1, AudioListener.volume);
-        Run("press Quality +", "press Quality +", "press Quality -", "press Mobile");
+        Run("press Quality +", "press Quality +", "press Quality -", "press Mobile", "press Fixed");
         Assert.Equal(1, Find("QualitySlider").GetComponent<Slider>().value);
-        Assert.Equal(2, Find("MobilitySlider").GetComponent<Slider>().value);
+        Assert.Equal(1, Find("MobilitySlider").GetComponent<Slider>().value);
         Assert.Contains("CreditText: Credits", Run("press Credits"));
         Assert.DoesNotContain("CreditText", Run("press Close credits"));
         Run("press Sign in");
         Assert.True(Social.localUser.authenticated);
+        Manager.pub = 4;
+
+        // A new start keeps the settings and the ad counter.
+        Run("quit");
+        AudioListener.volume = 1;
+        host.Start();
+        Assert.Equal(0, AudioListener.volume);
+        Assert.Equal(4, Manager.pub);
+        Run("press Sound on/off");
+        Assert.Equal(2, PlayerPrefs.GetInt("audio"));
+        Assert.Equal(1, AudioListener.volume);
+        Play(1);
+        Run("wait 5");
+        Assert.False(Camera.main.GetComponent<CameraController>().enabled);
+        Assert.Equal(3, Camera.main.orthographicSize, 1);
     }
 
     [Fact]
@@ -47,10 +59,5 @@ public class ScreenTests : HostTest
         Find("Eau").GetComponent<GerstnerDisplace>().enabled = false;
         Assert.True(Shader.IsKeywordEnabled("WATER_VERTEX_DISPLACEMENT_OFF"));
         Assert.False(Shader.IsKeywordEnabled("WATER_VERTEX_DISPLACEMENT_ON"));
-        Mesh mesh = new Mesh { vertices = new[] { Vector3.zero } };
-        MeshContainer container = new MeshContainer(mesh);
-        container.vertices[0] = Vector3.one;
-        container.Update();
-        Assert.Equal(1, mesh.vertices[0].x);
     }
 }

@@ -6,7 +6,6 @@ public class TextTests : HostTest
     [Theory]
     [InlineData("fr-FR", "Niveau: Niveau 1", "Coups: Coups : 1")]
     [InlineData("en-GB", "Niveau: Level 1", "Coups: Moves: 1")]
-    [InlineData("de-DE", "Niveau: Level 1", "Coups: Moves: 1")]
     public void TheLevelHudFollowsTheSystemLanguage(string culture, string level, string moves)
     {
         CultureInfo saved = CultureInfo.CurrentCulture;

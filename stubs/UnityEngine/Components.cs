@@ -74,26 +74,20 @@ namespace UnityEngine
         public int GetInteger(string name) { int v; return integers.TryGetValue(name, out v) ? v : 0; }
 
         public void SetBool(string name, bool value) { bools[name] = value; }
-
-        public bool GetBool(string name) { bool v; return bools.TryGetValue(name, out v) && v; }
     }
 
     public class ParticleSystem : Component
     {
-        public bool isPlaying { get; private set; }
+        public void Play() { }
 
-        public void Play() { isPlaying = true; }
-
-        public void Stop() { isPlaying = false; }
+        public void Stop() { }
     }
 
     public class AudioSource : Behaviour
     {
-        public bool isPlaying { get; private set; }
+        public void Play() { }
 
-        public void Play() { isPlaying = true; }
-
-        public void Stop() { isPlaying = false; }
+        public void Stop() { }
     }
 
     public static class AudioListener

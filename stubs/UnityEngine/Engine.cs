@@ -48,9 +48,6 @@ namespace UnityEngine
         /// <summary>The build list: index to scene name. Set by the host.</summary>
         public static readonly List<string> BuildScenes = new List<string>();
 
-        /// <summary>Exceptions thrown by the scripts' messages and coroutines, logged and kept as Unity does.</summary>
-        public static readonly List<Exception> Exceptions = new List<Exception>();
-
         /// <summary>Names of the scenes loaded now, in load order.</summary>
         public static IEnumerable<string> LoadedScenes { get { return loaded.Select(s => s.name); } }
 
@@ -68,7 +65,6 @@ namespace UnityEngine
             foreach (GameObject g in objects.Where(x => x.transform.parent == null).ToList()) DestroyNow(g);
             objects.Clear(); behaviours.Clear(); pendingStarts.Clear(); routines.Clear();
             pendingDestroys.Clear(); pendingScenes.Clear(); loaded.Clear(); touching.Clear();
-            Exceptions.Clear();
             deferred = null;
             building = int.MinValue;
             Time.time = 0;
@@ -170,7 +166,6 @@ namespace UnityEngine
 
         static void Log(Exception e)
         {
-            Exceptions.Add(e);
             Console.Error.WriteLine(e.GetType().Name + ": " + e.Message + Environment.NewLine + e.StackTrace);
         }
 
@@ -389,7 +384,7 @@ namespace UnityEngine
             building = rec.handle;
             deferred = new List<MonoBehaviour>();
             List<MonoBehaviour> woken = deferred;
-            try { SceneManager.Loaded(new Scene(rec.name, rec.buildIndex), mode); }
+            try { SceneManager.Loaded(new Scene(rec.name), mode); }
             finally
             {
                 building = int.MinValue;

@@ -104,8 +104,6 @@ namespace UnityEngine
     public struct Color32
     {
         public byte r, g, b, a;
-
-        public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
     }
 
     public struct Bounds

@@ -26,8 +26,6 @@ namespace UnityEngine
 
         public static bool operator !=(Object a, Object b) { return !(a == b); }
 
-        public static implicit operator bool(Object o) { return o != null; }
-
         public override bool Equals(object other) { return ReferenceEquals(this, other); }
 
         public override int GetHashCode() { return RuntimeHelpers.GetHashCode(this); }
@@ -225,8 +223,6 @@ namespace UnityEngine
         public Transform parent { get { return parentTransform; } }
 
         public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-
-        public int childCount { get { return children.Count; } }
 
         public Vector3 lossyScale { get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); } }
 

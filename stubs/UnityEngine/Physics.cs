@@ -66,8 +66,6 @@ namespace UnityEngine
     {
         public Collider2D collider;
 
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
-
         public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
 

@@ -7,11 +7,9 @@ namespace UnityEngine.SceneManagement
 
     public struct Scene
     {
-        internal Scene(string name, int buildIndex) { this.name = name; this.buildIndex = buildIndex; }
+        internal Scene(string name) { this.name = name; }
 
         public string name { get; private set; }
-
-        public int buildIndex { get; private set; }
     }
 
     /// <summary>Loads take effect at the end of the frame, then sceneLoaded lets the host build the scene.</summary>

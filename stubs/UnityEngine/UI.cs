@@ -60,6 +60,23 @@ namespace UnityEngine.UI
 
     public class Toggle : Behaviour
     {
-        public bool isOn;
+        bool on;
+        public ToggleEvent onValueChanged = new ToggleEvent();
+
+        /// <summary>Raises onValueChanged when the value changes.</summary>
+        public bool isOn
+        {
+            get { return on; }
+            set
+            {
+                if (on == value) return;
+                on = value;
+                onValueChanged.Invoke();
+            }
+        }
+
+        public class ToggleEvent : Events.UnityEvent
+        {
+        }
     }
 }

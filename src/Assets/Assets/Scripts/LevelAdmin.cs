@@ -227,6 +227,7 @@ namespace Assets.Assets.Scripts
         /// </summary>
         public void menu()
         {
+            Destroy(gameObject);
             SceneManager.LoadScene("MenuIni");
         }
 
@@ -244,7 +245,8 @@ namespace Assets.Assets.Scripts
         public void goHome()
         {
 
-            // These objects are destroyed by name before the title scene loads.
+            // These objects are destroyed by name before the title scene loads, with this admin.
+            Destroy(gameObject);
             Destroy(GameObject.Find("BackgroundMusic"));
             Destroy(GameObject.Find("PlayerData"));
             Destroy(GameObject.Find("MeilleurScoreGameObject"));
