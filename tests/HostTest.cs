@@ -59,11 +59,11 @@ public abstract class HostTest : EngineTest
 
     protected string Win1() { return Run(Solution1.Split(' ')); }
 
-    /// <summary>Marks levels 1 to last as finished at their solution's length, then saves.</summary>
-    protected static void Finished(int last)
+    /// <summary>Marks levels 1 to last as finished in times their solution's length (one star at 2), then saves.</summary>
+    protected static void Finished(int last, int times = 1)
     {
         BestScore best = GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>();
-        for (int i = 1; i <= last; i++) Manager.saveLevelinListe(i, best.getLevels()[i - 1].getSoluce().Length, 0);
+        for (int i = 1; i <= last; i++) Manager.saveLevelinListe(i, times * best.getLevels()[i - 1].getSoluce().Length, 0);
         Manager.save(Manager.getName());
     }
 }

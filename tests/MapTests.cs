@@ -23,8 +23,7 @@ public class MapTests : HostTest
     public void PastLevel60TheWayOnNeedsTheStarMinimum()
     {
         Run("game bob 2");
-        BestScore best = GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>();
-        for (int i = 1; i <= 60; i++) Manager.saveLevelinListe(i, 2 * best.getLevels()[i - 1].getSoluce().Length, 0);
+        Finished(60, 2);
         string map = Run("load MenuIni");
         Assert.Contains("NbreStar: 60", map);
         Assert.Contains("ExplainStarPanel: You need 130 stars to go on.", map);

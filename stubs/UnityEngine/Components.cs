@@ -67,13 +67,12 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         Dictionary<string, int> integers = new Dictionary<string, int>();
-        Dictionary<string, bool> bools = new Dictionary<string, bool>();
 
         public void SetInteger(string name, int value) { integers[name] = value; }
 
         public int GetInteger(string name) { int v; return integers.TryGetValue(name, out v) ? v : 0; }
 
-        public void SetBool(string name, bool value) { bools[name] = value; }
+        public void SetBool(string name, bool value) { }
     }
 
     public class ParticleSystem : Component
