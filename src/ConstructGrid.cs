@@ -75,9 +75,9 @@ public class ConstructGrid : MonoBehaviour {
     void Update () {
 
         // The level ends when the player leaves the grid by more than 1.8 times its size in any
-        // direction, or when "m" is pressed; the result is saved each frame this holds until the
-        // end panel flag is set.
-        if((!endPanelIsHere && playerClone.transform.position.y < (-getGridHeight() * 1.8f))|| (!endPanelIsHere && playerClone.transform.position.y > (getGridHeight() * 1.8f)) || (!endPanelIsHere && playerClone.transform.position.x < (-getGridWidth() * 1.8f)) || (!endPanelIsHere && playerClone.transform.position.x > (getGridWidth() * 1.8f) || Input.GetKeyDown("m"))) {
+        // direction, or when "m" is pressed; the result is saved once, before the end panel flag is
+        // set.
+        if((!endPanelIsHere && playerClone.transform.position.y < (-getGridHeight() * 1.8f))|| (!endPanelIsHere && playerClone.transform.position.y > (getGridHeight() * 1.8f)) || (!endPanelIsHere && playerClone.transform.position.x < (-getGridWidth() * 1.8f)) || (!endPanelIsHere && (playerClone.transform.position.x > (getGridWidth() * 1.8f) || Input.GetKeyDown("m")))) {
             GetComponent<AudioSource>().Play();
             playerClone.SetActive(false);
             GameObject.FindGameObjectWithTag("playerData").GetComponent<PlayerDataManager>().saveLevelinListe(level.getNiveau(), getHistoryGame().Count, getNbreMagic());

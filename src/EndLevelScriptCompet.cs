@@ -71,8 +71,8 @@ public class EndLevelScriptCompet : MonoBehaviour {
 			explainText.text = textExplain;
 		}
 
-		// Level 100 has no next level, so its button is hidden.
-		if (currentLevel == 100) {
+		// Level 100 has no next level, so its button is hidden once.
+		if (currentLevel == 100 && GameObject.Find ("SuivantButton") != null) {
 			GameObject.Find ("SuivantButton").SetActive (false);
 		}
 
@@ -170,13 +170,15 @@ public class EndLevelScriptCompet : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// notAd stays false in this class, so every navigation waits on ad.adIsShown.
+	/// A bought app shows no ad and sets notAd, so navigation goes on without waiting on ad.adIsShown.
 	/// </summary>
 	void showPub(){
 
 			if (!dataManager.DataPlayer.appIsBought ()) {
 				ad.ShowAd ();	
-			} 
+			} else {
+				notAd = true;
+			}
 	}
 
 

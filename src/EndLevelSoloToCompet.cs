@@ -55,6 +55,8 @@ public class EndLevelSoloToCompet : MonoBehaviour {
 		bravoText.text = textBravo;
 		if (!Social.localUser.authenticated) {
 			ExplainText.text = textExplain;
+		} else {
+			ExplainText.text = string.Empty;
 		}
 	}
 	public void SignIn(){

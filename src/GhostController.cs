@@ -18,7 +18,7 @@ public class GhostController : MonoBehaviour {
 			transform.position = Vector3.Lerp (transform.position, finalPosition, Time.deltaTime * speed);
 			// Each frame moves a speed × deltaTime fraction toward the target. The stop check
 			// assumes the ghost comes from a larger x.
-			if(transform.position.x < finalPosition.x-0.1f){
+			if(transform.position.x < finalPosition.x+0.1f){
 				first = false;
 			}
 		} 

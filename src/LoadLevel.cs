@@ -205,7 +205,7 @@ public class LoadLevel : MonoBehaviour
     /// <summary>
     /// Stars come from the move count compared with the solution length (passed as bestScore) and
     /// nbre, and the first matching branch wins. For a length of 10, the limits are 15 and 20: 10
-    /// or fewer moves with nbre 0 gives 3, 11 to 15 moves gives 2, and 16 to 20 gives 1. A score
+    /// or fewer moves with nbre 0 gives 3, 11 to 15 moves gives 2 (1 for nbre 1), and 16 to 20 gives 1. A score
     /// within the length gives 2 for nbre 1 and 1 for nbre 2. Integer division rounds down, so a
     /// length of 7 gives limits of 10 and 14.
     /// </summary>
@@ -219,7 +219,7 @@ public class LoadLevel : MonoBehaviour
         {
             return 3;
         }
-        else if (score > min_Soluce && score <= max_Soluce_first || (score <= min_Soluce && nbre == 1))
+        else if (score > min_Soluce && score <= max_Soluce_first && nbre != 1 || (score <= min_Soluce && nbre == 1))
         {
             return 2;
         }

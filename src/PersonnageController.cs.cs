@@ -321,7 +321,7 @@ public class PersonnageController : MonoBehaviour
         {
             if (coroutineIsRunning)
             {
-                if (Physics2D.Raycast(t.position + new Vector3(-0.5f * intTofloat(width) + espacement / 3, -0.5f * intTofloat(height) - espacement / 3, 0), Vector2.up, intTofloat(height) + 2 * espacement / 3))
+                if (Physics2D.Raycast(t.position + new Vector3(-0.5f * intTofloat(width) - espacement / 3, -0.5f * intTofloat(height) - espacement / 3, 0), Vector2.up, intTofloat(height) + 2 * espacement / 3))
                 {
                     return true;
                 }

@@ -296,6 +296,7 @@ public class PlayerController : PersonnageController
 	   * */
 	   protected IEnumerator destructEnemy(GameObject obj)
 	  {
+          destruction = true;
           GameObject.FindGameObjectWithTag("playerData").GetComponent<PlayerDataManager>().DataPlayer.setPowerEclair(-1);
 
           cg.addMagic();

@@ -202,7 +202,7 @@ class PlayerData
     public int getNbreLevelCompet()
     {
         int nbre = 0;
-        for (int i = 41; i < levelListe.Count; i++)
+        for (int i = 41; i <= 100; i++)
             if (getBestScore(i) != -1)
             {
                 nbre++;
@@ -359,9 +359,11 @@ public class PlayerDataManager : MonoBehaviour
         if (File.Exists(Application.persistentDataPath + "/games/" + name + ".dat"))
         {
             BinaryFormatter bf = new BinaryFormatter();
-            FileStream file = File.Open(Application.persistentDataPath + "/games/" + name + ".dat", FileMode.Open);
-            player = (PlayerData)bf.Deserialize(file);
-            file.Close();
+            using (FileStream file = File.Open(Application.persistentDataPath + "/games/" + name + ".dat", FileMode.Open))
+            {
+                player = (PlayerData)bf.Deserialize(file);
+                file.Close();
+            }
         }
         return player.getDifficulty();
     }
@@ -373,10 +375,12 @@ public class PlayerDataManager : MonoBehaviour
         if (File.Exists(Application.persistentDataPath + "/games/" + filename + ".dat"))
         {
             BinaryFormatter bf = new BinaryFormatter();
-            FileStream file = File.Open(Application.persistentDataPath + "/games/" + filename + ".dat", FileMode.Open);
-            dataPlayer = (PlayerData)bf.Deserialize(file);
-            setName(filename);
-            file.Close();
+            using (FileStream file = File.Open(Application.persistentDataPath + "/games/" + filename + ".dat", FileMode.Open))
+            {
+                dataPlayer = (PlayerData)bf.Deserialize(file);
+                setName(filename);
+                file.Close();
+            }
         }
     }
 

@@ -370,7 +370,7 @@ public class TileController : MonoBehaviour
 
 						//Représente le trigger en image Debug pour les tests
 
-						Debug.DrawRay(t.position + new Vector3(-0.5f * intTofloat(width) + espacement/3f, -0.5f*intTofloat(height) - espacement/3f, 0f), new Vector3(0f, intTofloat(height) + 2f*espacement/3f, 0f), Color.red, 0.1f);
+						Debug.DrawRay(t.position + new Vector3(-0.5f * intTofloat(width) - espacement/3f, -0.5f*intTofloat(height) - espacement/3f, 0f), new Vector3(0f, intTofloat(height) + 2f*espacement/3f, 0f), Color.red, 0.1f);
 
 						Debug.DrawRay(t.position + new Vector3(0.5f * intTofloat(width) + espacement/3f, -0.5f*intTofloat(height) - espacement/3f, 0f), new Vector3(0f, intTofloat(height) + 2f*espacement/3f, 0f), Color.red, 0.1f);
 
@@ -384,7 +384,7 @@ public class TileController : MonoBehaviour
 
 						//Vérification du raytrace
 
-						 if(Physics2D.Raycast(t.position + new Vector3(-0.5f * intTofloat(width) + espacement/3f, -0.5f*intTofloat(height) - espacement/3f, 0f), Vector2.up, intTofloat(height) + 2f*espacement/3f))
+						 if(Physics2D.Raycast(t.position + new Vector3(-0.5f * intTofloat(width) - espacement/3f, -0.5f*intTofloat(height) - espacement/3f, 0f), Vector2.up, intTofloat(height) + 2f*espacement/3f))
 
 		   				 {
 

@@ -1,3 +1,4 @@
+using Assets.Assets.Scripts;
 using GooglePlayGames;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -125,6 +126,23 @@ public class EndTests : HostTest
         string next = Run("press Next level");
         Assert.Contains("log: Advertisement: ad shown", next);
         Assert.Contains("Niveau: Level 42", next);
+    }
+
+    [Fact]
+    public void TheCompetitionEndOfLevel100AndOfABoughtGameStillGoOn()
+    {
+        Play(41);
+        GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>()
+            .setCurrentLevel(new Level(100, new[] { 4, 4 }, new[] { 0, 0 }, new int[0][], new Direction[0]));
+        SceneManager.LoadScene("EndLevelPanelCompet", LoadSceneMode.Additive);
+        Assert.DoesNotContain("[Next level]", Run("wait 1"));
+        Assert.Contains("scenes: MenuLevelCompet", Run("press Level menu"));
+        Run("press Level 41");
+        Manager.DataPlayer.buyApp();
+        SceneManager.LoadScene("EndLevelPanelCompet", LoadSceneMode.Additive);
+        string menu = Run("wait 1", "press Level menu");
+        Assert.DoesNotContain("Advertisement", menu);
+        Assert.Contains("scenes: MenuLevelCompet", menu);
     }
 
     [Fact]

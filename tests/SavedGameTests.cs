@@ -63,6 +63,15 @@ public class SavedGameTests : EngineTest
     }
 
     [Fact]
+    public void TheCompetitionLevelsFinishedAreCounted()
+    {
+        PlayerData data = new PlayerData();
+        data.saveLevelInListe(41, 4, 0);
+        data.saveLevelInListe(42, 4, 0);
+        Assert.Equal(2, data.getNbreLevelCompet());
+    }
+
+    [Fact]
     public void TheDifficultySetsTheStarMinimum()
     {
         PlayerData data = new PlayerData();

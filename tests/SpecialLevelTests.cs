@@ -35,9 +35,9 @@ public class SpecialLevelTests : HostTest
     {
         Assert.Equal(3, Count(Board(Play(33)), 'r'));
         Run("press Lightning");
-        Manager.DataPlayer.setPowerEclair(1);
-        Assert.Equal(2, Count(Board(Run("press Lightning", "tap 2 1", "wait 3")), 'r'));
-        Assert.Equal(0, Manager.DataPlayer.getPowerEclair());
+        Manager.DataPlayer.setPowerEclair(2);
+        Assert.Equal(2, Count(Board(Run("press Lightning", "tap 2 1", "tap 2 1", "wait 3")), 'r'));
+        Assert.Equal(1, Manager.DataPlayer.getPowerEclair());
     }
 
     [Fact]

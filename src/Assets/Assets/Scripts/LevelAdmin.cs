@@ -305,7 +305,7 @@ namespace Assets.Assets.Scripts
                     // Records the level as a three-star level in the player data.
                     dataManager.addTreeStarListItemInit(level);
                 }
-                else if ((score > min && score <= moyen) || (score <= min && nbre == 1))
+                else if ((score > min && score <= moyen && nbre != 1) || (score <= min && nbre == 1))
                 {
                     bouton.transform.Find("star").Find("star1").gameObject.SetActive(true);
                     bouton.transform.Find("star").Find("star2").gameObject.SetActive(true);

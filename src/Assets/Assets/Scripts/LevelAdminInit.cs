@@ -419,13 +419,12 @@ namespace Assets.Assets.Scripts
         /// <param name="bestScore">Soluce du niveau.</param>
         private void showstars(Button bouton, int score, int bestScore, int level)
         {
-            // Same thresholds as in LevelAdmin, but a score of -1 is not excluded, so a negative
-            // score still gives three stars.
+            // Same thresholds as in LevelAdmin; a score of -1 (no score yet) gives no stars.
             int min = bestScore;
             int moyen = min + (min / 2);
             int bon = min * 2;
 
-            if (score <= min)
+            if (score > -1 && score <= min)
             {
                 bouton.transform.Find("star").Find("star1").gameObject.SetActive(true);
                 bouton.transform.Find("star").Find("star2").gameObject.SetActive(true);

@@ -137,7 +137,7 @@ namespace Assets.Assets.Scripts
             int star2 = star1 + (star1 / 2);
             int star3 = star1 * 2;
 
-            if (score <= star1)
+            if (score > -1 && score <= star1)
             {
                 bouton.transform.Find("star").Find("star1").gameObject.SetActive(true);
                 bouton.transform.Find("star").Find("star2").gameObject.SetActive(true);
