@@ -229,7 +229,7 @@ public class ConstructGrid : MonoBehaviour {
             // A tile entry is {width, height, x, y} with an optional fifth value; 0 or absent
             // makes a normal tile.
             if (tiles[i].Length == 4 || (tiles[i].Length == 5 && tiles[i][4] == 0)) {
-                GameObject tileClone = (GameObject)Instantiate(tile, new Vector3(0f, 0f, -1f), Quaternion.identity);
+                GameObject tileClone = Instantiate(tile, new Vector3(0f, 0f, -1f), Quaternion.identity);
                 tileScript = tileClone.GetComponent<TileController>();
             }
             // si 5 eme arguments alors on est sur une magictile
@@ -238,16 +238,16 @@ public class ConstructGrid : MonoBehaviour {
                 // magic has not been caught; otherwise a normal tile.
                 if(tiles[i][4] == 1 && (GameObject.FindGameObjectWithTag("playerData").GetComponent<PlayerDataManager>().DataPlayer.getDifficulty() != 3)) {  //difficulté hard -> magic tile = wall
 					if (!GameObject.FindGameObjectWithTag ("playerData").GetComponent<PlayerDataManager> ().DataPlayer.isMagicCaught (level.getNiveau ())) {
-                        GameObject tileClone = (GameObject)Instantiate(magictile, new Vector3(0f, 0f, -1f), Quaternion.identity);
+                        GameObject tileClone = Instantiate(magictile, new Vector3(0f, 0f, -1f), Quaternion.identity);
                         tileScript = tileClone.GetComponent<MagicTileController>();
                     }
                     else {
-                        GameObject tileClone = (GameObject)Instantiate(tile, new Vector3(0f, 0f, -1f), Quaternion.identity);
+                        GameObject tileClone = Instantiate(tile, new Vector3(0f, 0f, -1f), Quaternion.identity);
                         tileScript = tileClone.GetComponent<TileController>();
                     }
                 }
                 else {
-                    GameObject tileClone = (GameObject)Instantiate(tile, new Vector3(0f, 0f, -1f), Quaternion.identity);
+                    GameObject tileClone = Instantiate(tile, new Vector3(0f, 0f, -1f), Quaternion.identity);
                     tileScript = tileClone.GetComponent<TileController>();
                 }
             }

@@ -52,7 +52,7 @@ public class EndLevelPanel : MonoBehaviour {
 		notAd = false;
 		dataManager.debugAchievements ();
 
-        GameObject go = (GameObject) GameObject.Instantiate(Ads);
+        GameObject go = GameObject.Instantiate(Ads);
 		ad = go.GetComponent<Ads> ();
 
 		dataManager.save (dataManager.getName ());

@@ -37,7 +37,7 @@ public class EndLevelScriptCompet : MonoBehaviour {
 		dataManager = GameObject.FindGameObjectWithTag ("playerData").GetComponent<PlayerDataManager> ();
 		langue = GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<Langue>();
 
-		GameObject go = (GameObject) GameObject.Instantiate(Ads);
+		GameObject go = GameObject.Instantiate(Ads);
 		ad = go.GetComponent<Ads> ();
 		notAd = false;
 	}

@@ -36,7 +36,7 @@ public class TileAppScript : MonoBehaviour
 
 		// The visual clone is a separate object that follows this tile, so it is destroyed here
 		// and in FixedUpdate rather than with the tile.
-		clone = Instantiate(tileApp(), transform.position, Quaternion.identity) as GameObject;
+		clone = Instantiate(tileApp(), transform.position, Quaternion.identity);
 
 		
 

@@ -18,7 +18,7 @@ public class explainPanelManager : MonoBehaviour
     {
         // Screen centre converted to viewport space gives x and y near 0.5, so panels sit close to
         // world origin.
-        Vector3 pos = Camera.main.ScreenToViewportPoint(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 2));
+        Vector3 pos = Camera.main.ScreenToViewportPoint(new Vector3(Screen.width / 2, Screen.height / 2, 2));
         // Fixed depth of -5 replaces the z of 2 passed into the conversion.
         pos.z = -5;
         eclair.transform.position = pos;

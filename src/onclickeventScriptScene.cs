@@ -21,7 +21,7 @@ public class onclickeventScriptScene : MonoBehaviour
         currentLevel = GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().getCurrentLevel();
         dataManager = GameObject.FindGameObjectWithTag("playerData").GetComponent<PlayerDataManager>();
         // A fresh ads object is cloned from the prefab each time this script wakes.
-        GameObject AdsObj = Instantiate(this.Ads) as GameObject;
+        GameObject AdsObj = Instantiate(this.Ads);
         ad = AdsObj.GetComponent<Ads>();
         notAd = false;
     

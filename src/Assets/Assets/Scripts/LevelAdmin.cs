@@ -158,7 +158,7 @@ namespace Assets.Assets.Scripts
             for (int i = nbre_lev; i < nbre_levMax + 1; i++)
             {
 
-                Button newButton = Instantiate(iconeLevel) as Button;
+                Button newButton = Instantiate(iconeLevel);
                 newButton.transform.SetParent(panel.transform, false);
                 newButton.GetComponentInChildren<Text>().text = "Level " + i;
 
