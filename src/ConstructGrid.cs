@@ -116,8 +116,7 @@ public class ConstructGrid : MonoBehaviour {
     //calcul de la hauteur d'une case
     private float getCaseHeight() {
         Vector3 objectSize = r.bounds.size;
-        float size2 = (objectSize.y - espacement * (nbreRow + 1)) / nbreRow;
-        return size2;
+        return (objectSize.y - espacement * (nbreRow + 1)) / nbreRow;
     }
 
     //calcul hauteur de la grille
@@ -318,9 +317,6 @@ public class ConstructGrid : MonoBehaviour {
     private void loadTiles() {
         tiles = new int[level.getTilesCoords().Length][];
         for (int i = 0; i < level.getTilesCoords().Length; i++) {
-            // The new array is replaced by the level's array on the next line, so tiles share the
-            // level's rows.
-            tiles[i] = new int[4];
             tiles[i] = level.getTilesCoords()[i];
         }
     }
@@ -349,10 +345,9 @@ public class ConstructGrid : MonoBehaviour {
     /// the stored best score is passed on before the board is built.
     /// </summary>
     protected IEnumerator init() {
-        int[] levelData = new int[2];
+        int[] levelData;
         if (GameObject.FindGameObjectWithTag("playerData").GetComponent<PlayerDataManager>().DataPlayer.data().TryGetValue(level.getNiveau(), out levelData)) {
-            int meilleurScore = levelData[0];
-            GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().saveTempBestScore(meilleurScore);
+            GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().saveTempBestScore(levelData[0]);
         } else {
             GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().saveTempBestScore(0);
         }

@@ -84,8 +84,7 @@ public class EndLevelPanel : MonoBehaviour {
 		if(notAd || ad.adIsShown){
 
 			if(loadMenu){
-				GameObject tmp = GameObject.FindGameObjectWithTag("levelAdmin");
-				DestroyObject(tmp);
+				DestroyObject(GameObject.FindGameObjectWithTag("levelAdmin"));
 				// The menu scene is picked in blocks of ten levels, so level 23 loads "Menu
 				// 21_30".
 				if (currentLevel <= 10) {

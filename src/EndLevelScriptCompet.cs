@@ -123,8 +123,7 @@ public class EndLevelScriptCompet : MonoBehaviour {
     }
 
 	private void menu(){
-		GameObject tmp = GameObject.FindGameObjectWithTag("levelAdmin");
-		DestroyObject(tmp);
+		DestroyObject(GameObject.FindGameObjectWithTag("levelAdmin"));
 		SceneManager.LoadScene ("MenuLevelCompet");
 	}
 
@@ -158,9 +157,8 @@ public class EndLevelScriptCompet : MonoBehaviour {
 	/// Index currentLevel is the next level, because getLevels is indexed from zero.
 	/// </summary>
 	void loadNext(){
-		int currentLevel2 = currentLevel ;  
-		Level current2 = GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().getLevels()[currentLevel2];
-		GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().setCurrentLevel(current2);
+		Level current = GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().getLevels()[currentLevel];
+		GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().setCurrentLevel(current);
 		SceneManager.LoadScene (1);
 		try{
 			SceneManager.UnloadSceneAsync(3);

@@ -72,8 +72,7 @@ public class EndLevelSoloToCompet : MonoBehaviour {
 		
 	public void LoadMenu()
 	{
-		GameObject tmp = GameObject.FindGameObjectWithTag("levelAdmin");
-		DestroyObject(tmp);
+		DestroyObject(GameObject.FindGameObjectWithTag("levelAdmin"));
 		SceneManager.LoadScene ("MenuLevelCompet");
 
 	}

@@ -422,15 +422,13 @@ public class PersonnageController : MonoBehaviour
     {
         // The grid spans from -2.5 to 2.5, with x measured from the left. Example: with sizeCase
         // 0.9, espacement 0.015, x 1 and width 1: -2.5 + 0.03 + 0.9 + 0.45 = -1.12.
-        float v = -2.5f + (x + 1) * espacement + x * sizeCase + 0.5f * intTofloat(width);
-        return v;
+        return -2.5f + (x + 1) * espacement + x * sizeCase + 0.5f * intTofloat(width);
     }
 
     protected float getTransformY(int y)
     {
         // y is counted downward from the top edge at 2.5, so a larger y puts the character lower.
-        float v = 2.5f - (y + 1) * espacement - y * sizeCase - 0.5f * intTofloat(height);
-        return v;
+        return 2.5f - (y + 1) * espacement - y * sizeCase - 0.5f * intTofloat(height);
     }
 
     protected float intTofloat(int size)

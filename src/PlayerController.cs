@@ -202,8 +202,7 @@ public class PlayerController : PersonnageController
 
 
 			}
-			int[] couple = new int[2];
-			 couple = l[UnityEngine.Random.Range(0,l.Count)];
+			int[] couple = l[UnityEngine.Random.Range(0,l.Count)];
 			
 			//Lancement des animation et effet
             GameObject.FindGameObjectWithTag("playerAppChild").GetComponent<Animator>().SetInteger("state", 6);
@@ -389,8 +388,7 @@ public class PlayerController : PersonnageController
             }
 		else if(powerbigBang > 0)
 		{
-		List<GameObject> l = new List<GameObject>();
-		l = findTileTouchPlayer();
+		List<GameObject> l = findTileTouchPlayer();
 		StartCoroutine(bigDestructionEffect(l));
         GameObject.FindGameObjectWithTag("playerData").GetComponent<PlayerDataManager>().DataPlayer.setPowerBigBang(-1);
             cg.addMagic();

@@ -30,15 +30,14 @@ class PlayerData
     }
     public void saveLevelInListe(int level, int score, int nbreMagic)
     {
-        int[] tab = new int[2];
-        bool flag = levelListe.TryGetValue(level, out tab);
-        if (flag)
+        int[] tab;
+        if (levelListe.TryGetValue(level, out tab))
         {
             if(tab.Length < 4)
             {
                 levelListe.Remove(level);
                 levelListe.Add(level,new int[] { tab[0], tab[1], tab[2], 10 });
-                flag = levelListe.TryGetValue(level, out tab);
+                levelListe.TryGetValue(level, out tab);
             }
 
                 if (nbreMagic <= tab[3])
@@ -163,11 +162,10 @@ class PlayerData
 
     public void setLevelPlayer(int level)
     {
-        int[] purchase = new int[2];
-        bool flag = levelListe.TryGetValue(3100, out purchase);
-        if (flag)
+        int[] levelPlayer;
+        if (levelListe.TryGetValue(3100, out levelPlayer))
         {
-            purchase[0] = level;
+            levelPlayer[0] = level;
         }
     }
 

@@ -64,10 +64,9 @@ public class TileAppScript : MonoBehaviour
 
 		if(GameObject.FindGameObjectWithTag("background") != null)
 		{
-			int temp = cgrid.level.getTabSize()[0];
 			// The shrink grows smaller on larger grids, e.g. factor 0.3 on a 6-wide grid gives
 			// 0.05.
-			diminution = factor/temp;
+			diminution = factor/cgrid.level.getTabSize()[0];
 		}
 
 	}

@@ -519,9 +519,7 @@ public class TileController : MonoBehaviour
 
 		// The grid's left edge is at -2.5; adding gaps and cells before column x plus half the
 		// tile's span gives its center.
-		float floatto = -2.5f + (x+1)*espacement + x*sizeCase + 0.5f*intTofloat(width);
-
-		return floatto;
+		return -2.5f + (x+1)*espacement + x*sizeCase + 0.5f*intTofloat(width);
 
 	}
 
@@ -534,9 +532,7 @@ public class TileController : MonoBehaviour
 	{
 
 		// Mirror of getTransformX: the top edge is at 2.5 and rows go downward.
-		float floatto = 2.5f - (y+1)*espacement - y*sizeCase - 0.5f*intTofloat(height);
-
-		return floatto;
+		return 2.5f - (y+1)*espacement - y*sizeCase - 0.5f*intTofloat(height);
 
 	}
 
@@ -549,9 +545,7 @@ public class TileController : MonoBehaviour
 	{
 
 		// Span of size cells with size-1 gaps between them, e.g. 3 cells of 1 gives 3.03.
-		float floatto = size*sizeCase + espacement*(size -1);
-
-		return floatto;
+		return size*sizeCase + espacement*(size -1);
 
 	}
 

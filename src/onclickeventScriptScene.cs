@@ -164,8 +164,7 @@ public class onclickeventScriptScene : MonoBehaviour
 
         // Next level is current plus one, e.g. 7 becomes 8, passed to LevelAdmin before scene 1 is
         // loaded.
-        int m_index = currentLevel.getNiveau();
-        int next = m_index + 1;
+        int next = currentLevel.getNiveau() + 1;
         GameObject.FindGameObjectWithTag("levelAdmin").GetComponent<LevelAdmin>().loadLevel(next);
 
 

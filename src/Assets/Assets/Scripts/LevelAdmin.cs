@@ -260,12 +260,11 @@ namespace Assets.Assets.Scripts
         /// <param name="level">Level.</param>
         private void saveBestScore(int level)
         {
-            int[] temp = new int[2];
-            // The new int[2] is replaced by TryGetValue; nothing is saved if the level has no
-            // entry.
-            if (dataPlayer.TryGetValue(level, out temp))
+            int[] data;
+            // Nothing is saved if the level has no entry.
+            if (dataPlayer.TryGetValue(level, out data))
             {
-                GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().saveTempBestScore(temp[0]);
+                GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().saveTempBestScore(data[0]);
             }
         }
 
