@@ -267,14 +267,14 @@ public class ConstructGrid : MonoBehaviour {
         if (level.enemisPresent()) {
             int[][] nmCoords = level.getEnemyCoords();
             for (int i = 0; i < nmCoords.Length; i++) {
-				RatController tileScript = null;
-				GameObject tileClone = Instantiate (enemy, new Vector3 (0, 0, 1), Quaternion.identity);
-				tileScript = tileClone.GetComponent<RatController>();
+				RatController ratScript = null;
+				GameObject ratClone = Instantiate (enemy, new Vector3 (0, 0, 1), Quaternion.identity);
+				ratScript = ratClone.GetComponent<RatController>();
             
-				if (tileScript != null) {
-					tileScript.sizeCase = caseWidth;
-					tileScript.upLeft_x = nmCoords[i][0];
-					tileScript.upLeft_y = nmCoords[i][1];  
+				if (ratScript != null) {
+					ratScript.sizeCase = caseWidth;
+					ratScript.upLeft_x = nmCoords[i][0];
+					ratScript.upLeft_y = nmCoords[i][1];  
                 }
             }
         }

@@ -210,7 +210,7 @@ public class EndLevelPanel : MonoBehaviour {
         if (nombre <= soluceLength)
         {
             StartCoroutine(rate(3, nbreMagic));
-            dataManager.addTreeStarListItem(currentLevel);
+            dataManager.addThreeStarListItem(currentLevel);
         }
         else
         {

@@ -25,7 +25,7 @@ public class HandlerGravity : MonoBehaviour
 		PlayerController.OffGravity += PlayerController_OffGravity;
 		RatController.OnGravity += RatController_OnGravity;
 		RatController.OffGravity += RatController_OffGravity;
-		InputScript.DirectInput += InputScipt_direction;
+		InputScript.DirectInput += InputScript_direction;
 	}
 
 	/// <summary>
@@ -52,7 +52,7 @@ public class HandlerGravity : MonoBehaviour
 		HOnGravity ();
 	}
 
-	void InputScipt_direction (Direction direct) {
+	void InputScript_direction (Direction direct) {
 		
 		// Swipes made while tiles move under gravity are dropped, not queued.
 		if (!gravitycor) {
@@ -69,7 +69,7 @@ public class HandlerGravity : MonoBehaviour
 		PlayerController.OffGravity -= PlayerController_OffGravity;
 		RatController.OnGravity -= RatController_OnGravity;
 		RatController.OffGravity -= RatController_OffGravity;
-		InputScript.DirectInput -= InputScipt_direction;
+		InputScript.DirectInput -= InputScript_direction;
 	}
 	IEnumerator DeblockTiles(){
 		if(tps>0.1)

@@ -86,9 +86,9 @@ public class LoadLevel : MonoBehaviour
         {
             StartCoroutine("firstHelp");
         }
-        int start = getTotalStars();
-        nbreStar.text = start.ToString();
-        nbreStarPanel.text = start.ToString();
+        int stars = getTotalStars();
+        nbreStar.text = stars.ToString();
+        nbreStarPanel.text = stars.ToString();
         allumeSignes();
     }
     IEnumerator firstHelp()
@@ -183,7 +183,7 @@ public class LoadLevel : MonoBehaviour
     /// </summary>
     public static int getTotalStars()
     {
-        List<Level> scripts = GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().getLevels();
+        List<Level> levels = GameObject.FindGameObjectWithTag("meilleurScore").GetComponent<BestScore>().getLevels();
 		PlayerDataManager player = GameObject.FindGameObjectWithTag("playerData").GetComponent<PlayerDataManager>();
         int stars = 0;
         for (int i = 0; i < 70; i++)
@@ -193,7 +193,7 @@ public class LoadLevel : MonoBehaviour
                 int[] tab = null;
                 if (player.DataPlayer.data().TryGetValue(i + 1, out tab) && tab.Length > 3)
                 {
-                    stars += getNbreStar(player.DataPlayer.getBestScore(i + 1), scripts[i].getSoluce().Length, i, tab[3]);
+                    stars += getNbreStar(player.DataPlayer.getBestScore(i + 1), levels[i].getSoluce().Length, i, tab[3]);
                 }
             }
 

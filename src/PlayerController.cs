@@ -183,21 +183,21 @@ public class PlayerController : PersonnageController
             GameObject.FindGameObjectWithTag("playerApp").transform.GetChild(0).GetComponent<Animator>().SetInteger("state", 4);
 			OnGravity();
 			List<int[]> l = new List<int[]>();
-			GameObject[] tga = GameObject.FindGameObjectsWithTag("gridCase");
+			GameObject[] gridCases = GameObject.FindGameObjectsWithTag("gridCase");
 			
-			for(int i = 0; i < tga.Length; i ++)
+			for(int i = 0; i < gridCases.Length; i ++)
 			{
-				if(tga[i].GetComponentInChildren<CaseScript>() != null)
+				if(gridCases[i].GetComponentInChildren<CaseScript>() != null)
 				{
-				if(tga[i].GetComponentInChildren<CaseScript>().isOccupied() == false)
+				if(gridCases[i].GetComponentInChildren<CaseScript>().isOccupied() == false)
 				{
-					l.Add(tga[i].GetComponentInChildren<CaseScript>().getCoord());
+					l.Add(gridCases[i].GetComponentInChildren<CaseScript>().getCoord());
 				}
                  
             	}
-				else if(tga[i].GetComponentInChildren<CaseBainScript>().isOccupied() == false)
+				else if(gridCases[i].GetComponentInChildren<CaseBainScript>().isOccupied() == false)
 				{
-					l.Add(tga[i].GetComponentInChildren<CaseBainScript>().getCoord());
+					l.Add(gridCases[i].GetComponentInChildren<CaseBainScript>().getCoord());
 				}
 
 
@@ -480,10 +480,10 @@ public class PlayerController : PersonnageController
      * */
     private void blocAllTiles(bool cond)
     {
-        GameObject[] gta = GameObject.FindGameObjectsWithTag("Tiles");
-        for (int i = 0; i < gta.Length; i++)
+        GameObject[] tiles = GameObject.FindGameObjectsWithTag("Tiles");
+        for (int i = 0; i < tiles.Length; i++)
         {
-            gta[i].GetComponent<TileController>().setFixe(cond);
+            tiles[i].GetComponent<TileController>().setFixe(cond);
         }
     }
 

@@ -301,7 +301,7 @@ public class PlayerDataManager : MonoBehaviour
     public int pub;
     public bool pubIsshown;
     public bool final;
-    List<int> treeStarsTab = new List<int>();
+    List<int> threeStarsTab = new List<int>();
     
     private static Action<bool> incrementAchievementCallback;
     private static Action<bool> unlockAchievementCallback;
@@ -416,23 +416,23 @@ public class PlayerDataManager : MonoBehaviour
     }
 
     //Simple passage par ici des niveaux d'étoiles à compléter;
-    public int getTreeStarListCount()
+    public int getThreeStarListCount()
     {
-        return treeStarsTab.Count;
+        return threeStarsTab.Count;
     }
-    public void addTreeStarListItemInit(int level)
+    public void addThreeStarListItemInit(int level)
     {
-        if (!treeStarsTab.Contains(level))
+        if (!threeStarsTab.Contains(level))
         {
-            treeStarsTab.Add(level);
+            threeStarsTab.Add(level);
             updateAchievements();
         }
     }
-    public void addTreeStarListItem(int level)
+    public void addThreeStarListItem(int level)
     {
-        if (!treeStarsTab.Contains(level))
+        if (!threeStarsTab.Contains(level))
         {
-            treeStarsTab.Add(level);
+            threeStarsTab.Add(level);
             updateAchievements();
         }
     }

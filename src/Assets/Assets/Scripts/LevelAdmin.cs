@@ -302,7 +302,7 @@ namespace Assets.Assets.Scripts
                     bouton.transform.Find("star").Find("star2").gameObject.SetActive(true);
                     bouton.transform.Find("star").Find("star3").gameObject.SetActive(true);
                     // Records the level as a three-star level in the player data.
-                    dataManager.addTreeStarListItemInit(level);
+                    dataManager.addThreeStarListItemInit(level);
                 }
                 else if ((score > min && score <= moyen && nbre != 1) || (score <= min && nbre == 1))
                 {

@@ -428,7 +428,7 @@ namespace Assets.Assets.Scripts
                 bouton.transform.Find("star").Find("star1").gameObject.SetActive(true);
                 bouton.transform.Find("star").Find("star2").gameObject.SetActive(true);
                 bouton.transform.Find("star").Find("star3").gameObject.SetActive(true);
-                dataManager.addTreeStarListItemInit(level);
+                dataManager.addThreeStarListItemInit(level);
             }
             else if (score > min && score <= moyen)
             {

@@ -127,31 +127,31 @@ namespace Assets.Assets.Scripts
 
         /// <summary>
         /// Lower scores are better. With bestScore 10: 10 or less gives three stars, 11 to 15 two,
-        /// 16 to 20 one, above 20 none. Integer division rounds star2 down, so bestScore 5 gives
-        /// star2 = 7.
+        /// 16 to 20 one, above 20 none. Integer division rounds moyen down, so bestScore 5 gives
+        /// moyen = 7.
         /// </summary>
         private void showstars(Button bouton, int score, int bestScore, int level)
         {
 
-            int star1 = bestScore;
-            int star2 = star1 + (star1 / 2);
-            int star3 = star1 * 2;
+            int min = bestScore;
+            int moyen = min + (min / 2);
+            int bon = min * 2;
 
-            if (score > -1 && score <= star1)
+            if (score > -1 && score <= min)
             {
                 bouton.transform.Find("star").Find("star1").gameObject.SetActive(true);
                 bouton.transform.Find("star").Find("star2").gameObject.SetActive(true);
                 bouton.transform.Find("star").Find("star3").gameObject.SetActive(true);
                 // Only the three-star case is reported to the data manager.
-                dataManager.addTreeStarListItemInit(level);
+                dataManager.addThreeStarListItemInit(level);
             }
-            else if (score > star1 && score <= star2)
+            else if (score > min && score <= moyen)
             {
                 bouton.transform.Find("star").Find("star1").gameObject.SetActive(true);
                 bouton.transform.Find("star").Find("star2").gameObject.SetActive(true);
 
             }
-            else if (score > star2 && score <= star3)
+            else if (score > moyen && score <= bon)
             {
                 bouton.transform.Find("star").Find("star1").gameObject.SetActive(true);
             }
